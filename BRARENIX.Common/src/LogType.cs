@@ -1,0 +1,13 @@
+namespace BRARENIX.Common
+{
+    /// <summary>
+    /// The level of a log message, which decides its colour in the log box.
+    /// </summary>
+    public enum LogType
+    {
+        Info,
+        Warn,
+        Error,
+        Success
+    }
+}
