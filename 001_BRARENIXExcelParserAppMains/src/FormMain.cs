@@ -208,7 +208,7 @@ namespace BRARENIX.ExcelParserApp.Mains
 
             this.tabContainer.SelectTab(tabPageExcelContainer);
 
-            Logger.Log("Opened Excel File: {0}", this.txtFilePath.Text);
+            Logger.Log("Opened Excel File: {0}", file);
 
             DoEvents();
         }
