@@ -211,6 +211,13 @@ namespace BRARENIX.ExcelParserApp.Mains
             Logger.Log("Opened Excel File: {0}", file);
 
             DoEvents();
+
+            // NavigateComplete2 comes later, from the message loop: wait for it, so that appExcel
+            // holds this report's Excel before it is parsed.
+            while (axWebBrowser1.Busy)
+            {
+                DoEvents();
+            }
         }
 
         private void HandleExcelCells(DWebBrowserEvents2_NavigateComplete2Event browserEvent)
@@ -232,14 +239,17 @@ namespace BRARENIX.ExcelParserApp.Mains
 
             var application = (Excel.Application)app;
 
-            // The process stored here is the one DisposeExcel kills later. It is the first process
-            // named EXCEL found, not one traced back from the Application object.
-            var procExcel = System.Diagnostics.Process.GetProcessesByName("EXCEL")[0];
+            // The process stored here is the one DisposeExcel kills later. It is the first Excel
+            // started in the background by automation, never one the user started; there may be none.
+            var procExcel = Process.GetCurrentProcess().GetSVCHostExcel().FirstOrDefault();
             this.pExcel = procExcel;
             appExcel = application;
 
-            Logger.Log("Got Excel  Application PID: #{0}", procExcel.Id);
-            Logger.Log("Got Parent Application PID: #{0}", procExcel.Parent().Id);
+            if (procExcel != null)
+            {
+                Logger.Log("Got Excel  Application PID: #{0}", procExcel.Id);
+                Logger.Log("Got Parent Application PID: #{0}", procExcel.Parent().Id);
+            }
 
             DoEvents();
         }
@@ -372,8 +382,8 @@ namespace BRARENIX.ExcelParserApp.Mains
                     var jsonConfig = configParser.ParseConfigFile(excelFile);
 
                     // The parser uses whatever instance the latest open stored in appExcel. In
-                    // browser mode that field is set inside NavigateComplete2 rather than by
-                    // Navigate itself.
+                    // browser mode that field is set inside NavigateComplete2, which
+                    // NavigateExcelReport waits for.
                     var xlsParser = new ExcelParser(appExcel);
                     var jsonModel = xlsParser.GenerateParseData(jsonConfig);
 

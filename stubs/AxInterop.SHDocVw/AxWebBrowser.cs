@@ -1,6 +1,8 @@
 // Stand-in for the Internet Explorer control (AxSHDocVw.AxWebBrowser), which Mono lacks. A plain
 // Control with the members that BRARENIX calls: navigating to a workbook opens it in a new Excel
-// stand-in application, as the browser hosts Excel, and raises NavigateComplete2.
+// stand-in application, as the browser hosts Excel, and raises NavigateComplete2. As in the real
+// control, Navigate returns at once and the rest happens later, from the message loop; Busy tells
+// whether it is still to come.
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -20,14 +22,31 @@ namespace AxSHDocVw
         {
         }
 
+        public bool Busy { get; private set; }
+
         public void Navigate(string URL, ref object Flags, ref object TargetFrameName, ref object PostData, ref object Headers)
         {
-            var workbook = new Excel.ApplicationClass().Workbooks.Open(URL);
-            object url = URL;
-            if (NavigateComplete2 != null)
+            Busy = true;
+            // The document takes a moment to load, as a file does in the browser.
+            var loading = new Timer { Interval = 100 };
+            loading.Tick += (sender, e) =>
             {
-                NavigateComplete2(this, new DWebBrowserEvents2_NavigateComplete2Event(new WebBrowserFrame(workbook), ref url));
-            }
+                loading.Dispose();
+                try
+                {
+                    var workbook = new Excel.ApplicationClass().Workbooks.Open(URL);
+                    object url = URL;
+                    if (NavigateComplete2 != null)
+                    {
+                        NavigateComplete2(this, new DWebBrowserEvents2_NavigateComplete2Event(new WebBrowserFrame(workbook), ref url));
+                    }
+                }
+                finally
+                {
+                    Busy = false;
+                }
+            };
+            loading.Start();
         }
     }
 

@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using BRARENIX.Common;
@@ -43,6 +45,23 @@ namespace BRARENIX.Tests
             Find<Button>(form, "btnParseExcel").PerformClick();
             return Log(form);
         }
+
+        /// <summary>
+        /// Runs an Excel as the user starts it: a process named EXCEL under one named explorer.
+        /// </summary>
+        private static Process StartUserExcel(string folder)
+        {
+            var excel = Path.Combine(folder, "EXCEL");
+            var explorer = Path.Combine(folder, "explorer");
+            File.Copy("/bin/sleep", excel);
+            File.Copy("/bin/sh", explorer);
+            var shell = Process.Start(explorer, string.Format("-c \"\\\"$0\\\" 600; :\" \"{0}\"", excel));
+            while (!Process.GetCurrentProcess().HasExplorerExcel())
+            {
+                Thread.Sleep(10);
+            }
+            return Process.GetProcessesByName("EXCEL").First(p => p.Parent().Id == shell.Id);
+        }
         #endregion
 
         [Fact]
@@ -71,6 +90,30 @@ namespace BRARENIX.Tests
                 Assert.Equal(180.25, JSONManager.ParseJSONDataFile(dataFile).Values["1.2"]);
                 Assert.EndsWith("Parse Data Done!", log.TrimEnd());
             }
+        }
+
+        [Fact]
+        public void ParseShowingReportsLeavesTheUsersExcelAlone()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            using (var form = new ParserForm())
+            {
+                form.Show();
+                var userExcel = StartUserExcel(folder);
+                try
+                {
+                    var log = Parse(form);
+
+                    Assert.Contains("Got Excel  Application PID", log);
+                    Assert.DoesNotContain(string.Format("Got Excel  Application PID: #{0}", userExcel.Id), log);
+                }
+                finally
+                {
+                    userExcel.Kill();
+                }
+            }
+            Directory.Delete(folder, true);
         }
 
         [Fact]
