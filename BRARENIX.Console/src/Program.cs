@@ -59,21 +59,20 @@ namespace BRARENIX.Console
         }
 
         /// <summary>
-        /// 测试JOSN文件的解析
+        /// 测试JSON文件的解析
         /// </summary>
-        /// <param name="file">JOSN文件名</param>
+        /// <param name="file">JSON文件名</param>
         /// <returns>数据对象</returns>
         private static JSONModel TestJSONParser(string file)
         {
-            var jsonModel =  JSONManager.ParseJSONDataFile(file);
-            return jsonModel;
+            return JSONManager.ParseJSONDataFile(file);
         }
 
         /// <summary>
         /// 测试JSON文件写入功能
         /// </summary>
         /// <param name="model">数据</param>
-        private static void TestJSONGenerater(JSONModel model)
+        private static void TestJSONGenerator(JSONModel model)
         {
             var output =@"Y:\SA\BRARENIX\projects\BRARENIX.AppFiles\jsonparsed\G4B-3.OUTPUT";
             var result = JSONManager.GenerateJSONDataFile(model, output);

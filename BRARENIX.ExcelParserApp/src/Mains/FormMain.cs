@@ -69,8 +69,8 @@ namespace BRARENIX.ExcelParserApp.Mains
         private void CheckExcelProcess()
         {
             DoEvents();
-            var processed = Process.GetCurrentProcess().HasExplorerExcel();
-            if (!processed)
+            var hasExplorerExcel = Process.GetCurrentProcess().HasExplorerExcel();
+            if (!hasExplorerExcel)
             {
                 this.btnSelectFile.Enabled = true;
                 this.btnParseExcel.Enabled = true;

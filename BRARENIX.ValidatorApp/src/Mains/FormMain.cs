@@ -191,31 +191,31 @@ namespace BRARENIX.ValidatorApp.Mains
             }
 
             // Records where the new line starts so that only this line is recolored below.
-            int LastBeginIndex = txtLogs.Text.Length;
+            int lastBeginIndex = txtLogs.Text.Length;
             // The extra 1 covers one character past the message, which is where the newline
             // appended below begins.
-            int LogTextLength = strMessage.Length + 1;
-            Color ForeColor = LogColor.ForColorInfo;
+            int logTextLength = strMessage.Length + 1;
+            Color foreColor = LogColor.ForColorInfo;
 
             txtLogs.AppendText(strMessage);
 
             switch (logType)
             {
                 case LogType.Error:
-                    ForeColor = LogColor.ForColorError;
+                    foreColor = LogColor.ForColorError;
                     break;
                 case LogType.Warn:
-                    ForeColor = LogColor.ForColorWarn;
+                    foreColor = LogColor.ForColorWarn;
                     break;
                 case LogType.Success:
-                    ForeColor = LogColor.ForColorSuccess;
+                    foreColor = LogColor.ForColorSuccess;
                     break;
             }
 
             // The color is applied after the text is in place by selecting the line's range;
             // appending the newline afterwards leaves the caret at the end for the next entry.
-            txtLogs.Select(LastBeginIndex, LogTextLength);
-            txtLogs.SelectionColor = ForeColor;
+            txtLogs.Select(lastBeginIndex, logTextLength);
+            txtLogs.SelectionColor = foreColor;
             txtLogs.AppendText(Environment.NewLine);
 
             try
